@@ -1,0 +1,32 @@
+using TpmsInterconnect;
+using CommLib;
+using Webhook;
+using Newtonsoft.Json;
+using Logger;
+using System.Web.Script.Serialization;
+
+namespace TextchatServer
+{
+    internal class Message
+    {
+        private string _stringContent = null;
+        public Message(MSMsg msg)
+        {
+            _stringContent = msg.StringContent;
+        }
+
+        public string StringContent
+        {
+            get { return _stringContent; }
+            set { _stringContent = value; }
+        }
+
+        public MSMsg GetInnerMessage()
+        {
+            MSMsg inMag = new MSMsg();
+            inMag.SessionId = 0;
+            inMag.StringContent = this.StringContent;
+            return inMag;
+        }
+    }
+}

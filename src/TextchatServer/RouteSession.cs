@@ -1,0 +1,9 @@
+using TpmsInterconnect;
+using Logger;
+
+namespace TextchatServer
+{
+    class RouteSession
+    {
+    }
+}
