@@ -276,7 +276,7 @@ namespace TextchatServer
                     key = SelectMonitor(); // Use media request created path in static case
 
                     // Use this connection for future messages too
-                    KeyAcccess key_bind = new Key();
+                    Key key_bind = new Key();
                     (key_bind as KeyAcccess).Key = key;
                     lock (session.SessionInfo)
                     {

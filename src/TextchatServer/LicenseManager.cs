@@ -178,7 +178,7 @@ namespace TextchatServer
                 var response = client.Execute(request);
                 var licenseResponse = response.Content;
 
-                LicenseServerResponse json = JsonConvert.DeserializeObject<LicenseServerResponse>(licenseResponse);
+                TextchatServer.LicenseServerResponse json = JsonConvert.DeserializeObject<TextchatServer.LicenseServerResponse>(licenseResponse);
 
                 if(json == null)
                 {

@@ -1,6 +1,4 @@
 using TpmsInterconnect;
-using CommLib;
-using Webhook;
 using Newtonsoft.Json;
 using Logger;
 using System.Web.Script.Serialization;

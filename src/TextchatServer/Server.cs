@@ -129,16 +129,21 @@ namespace TextchatServer
 
         public bool Start()
         {
+            if (!LicenseManager.Instance.ValidateLicense())
+            {
+                log.Error("Valid License is not found ! Stopping Service");
+                return false;
+            }
+            log.Info("Valid license found");
+            return Start(LicenseManager.Instance.GetMaxAllowedSession());
+        }
+
+        internal bool Start(int maxSessionCount)
+        {
             string genericCertThumb;
             try
             {
-                if (!LicenseManager.Instance.ValidateLicense())
-                {
-                    log.Error("Valid License is not found ! Stopping Service");
-                    return false;
-                }
-                log.Info("Valid license found");
-                m_maxSessionCount = LicenseManager.Instance.GetMaxAllowedSession();
+                m_maxSessionCount = maxSessionCount;
                 log.Debug("Product Version: "+this.GetType()?.Assembly?.GetName()?.Version?.ToString());
                 log.Info($"MaxSessionLimitCount: {m_maxSessionCount}");
                 log.Info("Loading configs..");
@@ -189,6 +194,7 @@ namespace TextchatServer
                 channelType = ConfigurationManager.AppSettings["smhandler.class"];
                 chatHandlerdll = ConfigurationManager.AppSettings["smhandler.dll"];
                 log.Info("  social-media  = " + channelType + ", " + chatHandlerdll);
+                SessionInfo.SetSocialMediaInfoHandlerClass(channelType, chatHandlerdll);
 
                 log.Info("configs: callbackbypass");
                 ExtServiceCalls.s_bBypassCBRecording = ConfigStore.Instance.GetOrSet("bypass.callback", "false", "bool");
@@ -246,6 +252,7 @@ namespace TextchatServer
                 m_InstanceName = System.Configuration.ConfigurationManager.AppSettings["instance"].ToString();
                 SetupWaitEvent();
                 Thread statThread = new Thread(doStatLogs);
+                statThread.IsBackground = true;
                 statThread.Start();
             }
             catch (Exception e)
@@ -728,7 +735,7 @@ namespace TextchatServer
                         Session s = null;
                         if (conv.TryGetValue(agent.SessionId, out s))
                         {
-                            s.RemoveAgent(agent);
+                            s.RemoveAgent(agent, null);
                             if (!s.HasAgents())
                             {
                                 s.BreakTheRelay(Session.MemberType.Agent);

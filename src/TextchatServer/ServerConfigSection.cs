@@ -14,9 +14,11 @@ namespace TextchatServer
 
 
 
+        [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptIn)] // the element's own members don't serialize under Mono
         public class Listener : ConfigurationElement
         {
             [ConfigurationProperty("type", IsRequired = true)]
+            [Newtonsoft.Json.JsonProperty]
             public String Type
             {
                 get { return (String)this["type"]; }
@@ -25,6 +27,7 @@ namespace TextchatServer
 
 
             [ConfigurationProperty("port", IsRequired = true)]
+            [Newtonsoft.Json.JsonProperty]
             public int Port
             {
                 get { return (int)this["port"]; }
@@ -32,6 +35,7 @@ namespace TextchatServer
             }
 
             [ConfigurationProperty("user", IsRequired = true)]
+            [Newtonsoft.Json.JsonProperty]
             public string User
             {
                 get { return (string)this["user"]; }
@@ -40,6 +44,7 @@ namespace TextchatServer
 
 
             [ConfigurationProperty("is-secure", DefaultValue = false)]
+            [Newtonsoft.Json.JsonProperty]
             public bool IsSecure
             {
                 get
@@ -53,6 +58,7 @@ namespace TextchatServer
             }
 
             [ConfigurationProperty("clientname", DefaultValue = null)]
+            [Newtonsoft.Json.JsonProperty]
             public string ClientName
             {
                 get
@@ -66,6 +72,7 @@ namespace TextchatServer
             }
 
             [ConfigurationProperty("cert-thumb", DefaultValue = null)]
+            [Newtonsoft.Json.JsonProperty]
             public string Cert
             {
                 get

@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using Logger;
 using Newtonsoft.Json;
 using RConfigProvider;
+using TpmsInterconnect;
 
 namespace TextchatServer
 {

@@ -1,7 +1,6 @@
 using Logger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ExtService;
 using RConfigProvider;
 
 namespace TextchatServer

@@ -2,14 +2,16 @@ using Logger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TpmsInterconnect;
-using ExtService;
 using RConfigProvider;
 
 namespace TextchatServer
 {
-    class XSessionInfo
+    class XSessionInfo : AbstractSessionHandler
     {
-        public XSessionInfo()
+        private static Logger.Logger _log = new Logger.Logger(typeof(XSessionInfo));
+        protected override Logger.Logger log { get { return _log; } }
+
+        public XSessionInfo(SessionInfo info) : base(info)
         {
             EnableSipCall = EnableVdnExtCall = EnableAutoCB = EnableCSOCheck = true;
             EnableAutoResp = false;
@@ -45,5 +47,41 @@ namespace TextchatServer
         public int ShortSid { get; set; }
         public string AgentId { get; set; }
         public string SessionId { get; set; }
+
+        // Fills the string properties from the customer's parameters of the same name (any case), decrypting them.
+        // A requeue (bValidate) hands on the agent's JSON, whose values are not encrypted.
+        public override void _decodeCustomDetails(JObject job, bool bValidate = false)
+        {
+            foreach (var prop in GetType().GetProperties())
+            {
+                JToken token = job.GetValue(prop.Name, System.StringComparison.OrdinalIgnoreCase);
+                if (prop.PropertyType == typeof(string) && token != null && token.Type != JTokenType.Null)
+                {
+                    prop.SetValue(this, bValidate ? token.ToString() : ParseParam(token.ToString()));
+                }
+            }
+        }
+
+        public override string GetCustomerId()
+        {
+            return Cif;
+        }
+
+        public override VDNDetails GetExtension()
+        {
+            return ExtCall.GetVDNExDetails(Intent, CustSeg, CustSubSeg, Lang, CustEntType, m_sInfo.ChatMode);
+        }
+
+        public override bool MakeUserCallBackRequest(ExtServiceCalls.CbReqType type, string number, string time)
+        {
+            logi("Callback requested for " + time);
+            return ExtCall.RecordCallback(m_sInfo.SessionId, number, Intent, m_sInfo.Skill, type, m_sInfo.AgentId, Cif, m_sInfo.CommPath);
+        }
+
+        public override bool MakeAutoCallBackRequest(string reason)
+        {
+            logi("System callback, reason " + reason);
+            return ExtCall.RecordCallback(m_sInfo.SessionId, RegNo1, Intent, m_sInfo.Skill, ExtServiceCalls.CbReqType.system, m_sInfo.AgentId, Cif, m_sInfo.CommPath);
+        }
     }
 }

@@ -384,7 +384,7 @@ namespace TextchatServer
                 loge($"time and number are required");
                 return;
             }
-            bool ret = this.SessionInfo.MakeUserCallBackRequest(isUserInited ? ExtServiceCalls.CbReqType.UserInited : ExtServiceCalls.CbReqType.AgentInited, number, time);
+            bool ret = this.SessionInfo.MakeUserCallBackRequest(isUserInited ? ExtServiceCalls.CbReqType.user : ExtServiceCalls.CbReqType.agent, number, time);
 
             MSMsg msg = new MSMsg
             {

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using RConfigProvider;
+using TpmsInterconnect;
+using Xunit;
+
+namespace TextchatServer.Tests
+{
+    // The server as Starter and Server join it, started behind the licence check.
+    public class ServerFixture : IDisposable
+    {
+        public const int MaxSessions = 6;
+        public readonly BlockingCollection<MSMsg> OfflineMessages = new BlockingCollection<MSMsg>();
+        public readonly Server Server;
+        public readonly bool StarterAccepted;
+
+        public ServerFixture()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            StarterAccepted = Starter.Start();
+            ConfigStore.Instance.GetOrSet("agent.timeout", "300", "uint").value = "300";
+            Server = new OfflineServer(OfflineMessages);
+            Assert.True(Server.Start(MaxSessions));
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+
+        private class OfflineServer : Server
+        {
+            private readonly BlockingCollection<MSMsg> m_Received;
+            public OfflineServer(BlockingCollection<MSMsg> received) { m_Received = received; }
+            public override void Alt_Customer_OnMessage(MSMsg message, MSConnection conn) { m_Received.Add(message); }
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture> { }
+
+    // A test client on one of the server's TCP listeners: one JSON message a line.
+    public class Peer : IDisposable
+    {
+        private readonly TcpClient m_Client;
+        private readonly StreamReader m_Reader;
+        private readonly StreamWriter m_Writer;
+
+        public Peer(int port)
+        {
+            m_Client = new TcpClient("127.0.0.1", port);
+            m_Client.ReceiveTimeout = 15000;
+            m_Reader = new StreamReader(m_Client.GetStream(), Encoding.UTF8);
+            m_Writer = new StreamWriter(m_Client.GetStream(), new UTF8Encoding(false)) { AutoFlush = true };
+        }
+
+        public static Peer Customer(object parameters, out int shortSid)
+        {
+            var peer = new Peer(9001);
+            peer.Send(MSMsg.MessageType.SessionStart, 0, JsonConvert.SerializeObject(parameters));
+            shortSid = (int)peer.Expect(MSMsg.MessageType.MEDIASERVERSTART).SessionId;
+            return peer;
+        }
+
+        public static Peer Agent(int shortSid, string id)
+        {
+            var peer = new Peer(9002);
+            peer.Send(MSMsg.MessageType.SessionStart, (uint)shortSid, JsonConvert.SerializeObject(new { name = "Agent " + id, id = id }));
+            return peer;
+        }
+
+        public void Send(MSMsg.MessageType type, uint sid, string content)
+        {
+            m_Writer.WriteLine(JsonConvert.SerializeObject(new JObject { ["Type"] = type.ToString(), ["SessionId"] = sid, ["StringContent"] = content }));
+        }
+
+        // The next message of this type; the ones before it are passed over.
+        public MSMsg Expect(params MSMsg.MessageType[] types)
+        {
+            while (true)
+            {
+                string line = m_Reader.ReadLine();
+                Assert.True(line != null, "connection closed while waiting for " + types[0]);
+                MSMsg msg = MSMsg.FromJson(line);
+                if (Array.IndexOf(types, msg.Type) >= 0) return msg;
+            }
+        }
+
+        // True when the server closes the connection (within the receive timeout).
+        public bool Closed()
+        {
+            try
+            {
+                while (m_Reader.ReadLine() != null) { }
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
+        public void End()
+        {
+            Send(MSMsg.MessageType.SessionEnd, 0, "bye");
+            m_Client.Client.Shutdown(SocketShutdown.Send);
+            Closed();
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            m_Client.Close();
+        }
+    }
+}
