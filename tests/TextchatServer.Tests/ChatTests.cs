@@ -54,7 +54,7 @@ namespace TextchatServer.Tests
             {
                 customer.Send(MSMsg.MessageType.CALLAGENTREQUEST, (uint)sid, "");
                 string[] queued = customer.Expect(MSMsg.MessageType.CHATQUEUED).StringContent.Split(',');
-                Assert.Equal("5002", queued[0]);
+                Assert.Equal("6002", queued[0]);
                 Assert.Equal(sid.ToString(), queued[2]);
                 Assert.Equal("C42", m_Fixture.Server.GetCustomer(sid).SessionInfo.GetCustomerId());
                 customer.End();

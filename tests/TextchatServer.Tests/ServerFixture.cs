@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
@@ -18,10 +19,14 @@ namespace TextchatServer.Tests
         public readonly BlockingCollection<MSMsg> OfflineMessages = new BlockingCollection<MSMsg>();
         public readonly Server Server;
         public readonly bool StarterAccepted;
+        private readonly Process m_ExtServices;
 
         public ServerFixture()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            File.Delete("callbacks.txt");
+            m_ExtServices = Process.Start(new ProcessStartInfo("mono", "ExtServices.exe 8090") { UseShellExecute = false, RedirectStandardOutput = true });
+            m_ExtServices.StandardOutput.ReadLine();
             StarterAccepted = Starter.Start();
             ConfigStore.Instance.GetOrSet("agent.timeout", "300", "uint").value = "300";
             Server = new OfflineServer(OfflineMessages);
@@ -31,6 +36,13 @@ namespace TextchatServer.Tests
         public void Dispose()
         {
             Server.Stop();
+            m_ExtServices.Kill();
+        }
+
+        // The callbacks the dialer stand-in recorded, one line each.
+        public static string[] Callbacks()
+        {
+            return File.Exists("callbacks.txt") ? File.ReadAllLines("callbacks.txt") : new string[0];
         }
 
         private class OfflineServer : Server
