@@ -1,7 +1,8 @@
 // Stand-in for the WebSocket and kai (HTTP) listeners of the outside transport library "TpmsInterconnect".
 // WSServer: one message per text frame, handed on to the websocket-sharp package.
 // HttpServer ("kai"): each POST to http(s)://host:PORT/PATH/ carries one message (a JSON object as on TCP) and
-// the conversation id in the header "X-Conversation-Id"; a new id opens a new connection. What the server
+// the conversation id in the header "X-Conversation-Id"; a new id opens a new connection, and a SessionEnd
+// from the customer closes it. What the server
 // writes to that conversation is POSTed, with the same header, to the far-end URL (the config item's current value).
 using System;
 using System.Collections.Concurrent;
@@ -165,6 +166,7 @@ namespace TpmsInterconnect
                         {
                             if (added) m_OnNew?.Invoke(conn);
                             conn.Receive(body);
+                            if (MSMsg.FromJson(body)?.Type == MSMsg.MessageType.SessionEnd) conn.Close();
                         }
                     });
                 }

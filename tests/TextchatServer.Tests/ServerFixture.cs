@@ -27,6 +27,7 @@ namespace TextchatServer.Tests
             File.Delete("callbacks.txt");
             m_ExtServices = Process.Start(new ProcessStartInfo("mono", "ExtServices.exe 8090") { UseShellExecute = false, RedirectStandardOutput = true });
             m_ExtServices.StandardOutput.ReadLine();
+            Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My testcert.pfx") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
             StarterAccepted = Starter.Start();
             ConfigStore.Instance.GetOrSet("agent.timeout", "300", "uint").value = "300";
             Server = new OfflineServer(OfflineMessages);

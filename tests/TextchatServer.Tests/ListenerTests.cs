@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using RConfigProvider;
+using TpmsInterconnect;
+using Xunit;
+
+namespace TextchatServer.Tests
+{
+    // The websocket, kai and TLS listeners.
+    [Collection("server")]
+    public class ListenerTests
+    {
+        private static string SessionStart()
+        {
+            return new MSMsg { Type = MSMsg.MessageType.SessionStart, StringContent = ChatTests.Params("billing").ToString() }.ToJson();
+        }
+
+        private static readonly string SessionEnd = new MSMsg { Type = MSMsg.MessageType.SessionEnd, StringContent = "bye" }.ToJson();
+
+        [Fact]
+        public void CustomerOverWebSocketStartsASession()
+        {
+            using (var ws = new ClientWebSocket())
+            {
+                ws.ConnectAsync(new Uri("ws://127.0.0.1:9003/"), CancellationToken.None).Wait();
+                ws.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(SessionStart())), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+                var buffer = new byte[8192];
+                var received = ws.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).Result;
+                Assert.Equal(MSMsg.MessageType.MEDIASERVERSTART, MSMsg.FromJson(Encoding.UTF8.GetString(buffer, 0, received.Count)).Type);
+                ws.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(SessionEnd)), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+            }
+        }
+
+        [Fact]
+        public void CustomerOverKaiStartsASessionAndTheReplyGoesToTheFarEnd()
+        {
+            var farEnd = new HttpListener();
+            farEnd.Prefixes.Add("http://127.0.0.1:9104/farend/");
+            farEnd.Start();
+            ConfigStore.Instance.Get("listener-9004.far-end-url").value = "http://127.0.0.1:9104/farend/";
+            try
+            {
+                using (var wc = new WebClient())
+                {
+                    wc.Headers["X-Conversation-Id"] = "conv-1";
+                    wc.UploadString("http://127.0.0.1:9004/livechat/", SessionStart());
+                }
+                var ctx = farEnd.GetContextAsync();
+                Assert.True(ctx.Wait(10000));
+                Assert.Equal("conv-1", ctx.Result.Request.Headers["X-Conversation-Id"]);
+                using (var reader = new StreamReader(ctx.Result.Request.InputStream))
+                {
+                    Assert.Equal(MSMsg.MessageType.MEDIASERVERSTART, MSMsg.FromJson(reader.ReadToEnd()).Type);
+                }
+                ctx.Result.Response.Close();
+                using (var wc = new WebClient())
+                {
+                    wc.Headers["X-Conversation-Id"] = "conv-1";
+                    wc.UploadString("http://127.0.0.1:9004/livechat/", SessionEnd);
+                }
+            }
+            finally
+            {
+                farEnd.Close();
+            }
+        }
+
+        [Fact]
+        public void SecureTcpListenerCarriesASessionOverTls()
+        {
+            using (var client = new TcpClient("127.0.0.1", 9007))
+            using (var ssl = new SslStream(client.GetStream(), false, (s, cert, chain, errors) => cert.GetCertHashString() == "9B725CE8C93177BCC10474E6288E6696972D9419"))
+            {
+                ssl.AuthenticateAsClient("localhost");
+                var writer = new StreamWriter(ssl) { AutoFlush = true };
+                writer.WriteLine(SessionStart());
+                Assert.Equal(MSMsg.MessageType.MEDIASERVERSTART, MSMsg.FromJson(new StreamReader(ssl).ReadLine()).Type);
+                writer.WriteLine(SessionEnd);
+            }
+        }
+    }
+}
