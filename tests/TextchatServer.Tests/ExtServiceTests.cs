@@ -22,14 +22,6 @@ namespace TextchatServer.Tests
             }
         }
 
-        private static void WithConfig(string key, string value, System.Action action)
-        {
-            var item = ConfigStore.Instance.Get(key);
-            string old = item.value;
-            item.value = value;
-            try { action(); } finally { item.value = old; }
-        }
-
         [Fact]
         public void VdnFromTheServiceBecomesTheSkillAndFailuresKeepTheMappedSkill()
         {
@@ -37,8 +29,8 @@ namespace TextchatServer.Tests
             Assert.StartsWith("6012,", Queued("billing", new { chatmode = "VIDEO" })[1]);
             Assert.StartsWith("5001,", Queued("unknown", new { enable_csocheck = false })[1]);
             Assert.StartsWith("5001,", Queued("garbled", new { enable_csocheck = false })[1]);
-            WithConfig("vdnsrv.url.1", "http://127.0.0.1:1/vdn", () => Assert.StartsWith("6002,", Queued("billing")[1]));
-            WithConfig("vdnsrv.url.1", "http://127.0.0.1:1/vdn", () => WithConfig("vdnsrv.url.2", "http://127.0.0.1:1/vdn",
+            ServerFixture.WithConfig("vdnsrv.url.1", "http://127.0.0.1:1/vdn", () => Assert.StartsWith("6002,", Queued("billing")[1]));
+            ServerFixture.WithConfig("vdnsrv.url.1", "http://127.0.0.1:1/vdn", () => ServerFixture.WithConfig("vdnsrv.url.2", "http://127.0.0.1:1/vdn",
                 () => Assert.StartsWith("5002,", Queued("billing")[1])));
         }
 
@@ -62,12 +54,12 @@ namespace TextchatServer.Tests
                 Assert.Equal("0", customer.Expect(MSMsg.MessageType.CUSTCALLBACK).StringContent);
                 Assert.Contains(ServerFixture.Callbacks(), line => line.Contains(";5550111;5550111;textchatserver;user|5002|billing|") && line.EndsWith(";CB1;CB1;na"));
 
-                WithConfig("dialer.url.1", "http://127.0.0.1:1/dialer", () => WithConfig("dialer.url.2", "http://127.0.0.1:1/dialer", () =>
+                ServerFixture.WithConfig("dialer.url.1", "http://127.0.0.1:1/dialer", () => ServerFixture.WithConfig("dialer.url.2", "http://127.0.0.1:1/dialer", () =>
                 {
                     customer.Send(MSMsg.MessageType.CREATESIPCALL, (uint)sid, "{ \"time\": \"18:00\", \"number\": \"5550112\" }");
                     Assert.Equal("1", customer.Expect(MSMsg.MessageType.CUSTCALLBACK).StringContent);
                 }));
-                WithConfig("bypass.callback", "true", () =>
+                ServerFixture.WithConfig("bypass.callback", "true", () =>
                 {
                     customer.Send(MSMsg.MessageType.CREATESIPCALL, (uint)sid, "{ \"time\": \"18:00\", \"number\": \"5550113\" }");
                     Assert.Equal("0", customer.Expect(MSMsg.MessageType.CUSTCALLBACK).StringContent);

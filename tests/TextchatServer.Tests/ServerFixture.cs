@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Net;
+using System.Threading;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
@@ -17,6 +19,7 @@ namespace TextchatServer.Tests
     {
         public const int MaxSessions = 6;
         public readonly BlockingCollection<MSMsg> OfflineMessages = new BlockingCollection<MSMsg>();
+        public readonly BlockingCollection<MSMsg> PeerQueueSyncs = new BlockingCollection<MSMsg>();
         public readonly Server Server;
         public readonly bool StarterAccepted;
         private readonly Process m_ExtServices;
@@ -28,6 +31,7 @@ namespace TextchatServer.Tests
             m_ExtServices = Process.Start(new ProcessStartInfo("mono", "ExtServices.exe 8090") { UseShellExecute = false, RedirectStandardOutput = true });
             m_ExtServices.StandardOutput.ReadLine();
             Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My testcert.pfx") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            StartQueueSyncPeer();
             StarterAccepted = Starter.Start();
             ConfigStore.Instance.GetOrSet("agent.timeout", "300", "uint").value = "300";
             Server = new OfflineServer(OfflineMessages);
@@ -38,6 +42,61 @@ namespace TextchatServer.Tests
         {
             Server.Stop();
             m_ExtServices.Kill();
+        }
+
+        // A peer server on SyncQueueServers: answers the pull at start with one queued session, keeps the QueueSyncs.
+        private void StartQueueSyncPeer()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 9106);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    var client = listener.AcceptTcpClient();
+                    new Thread(() =>
+                    {
+                        var reader = new StreamReader(client.GetStream());
+                        var writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            MSMsg msg = MSMsg.FromJson(line);
+                            if (msg.Type == MSMsg.MessageType.PullQueueRequest)
+                            {
+                                writer.WriteLine(new MSMsg { Type = MSMsg.MessageType.PullQueueResponse, StringContent = "{\"777\":{\"Item1\":\"7002\",\"Item2\":\"P\"}}${\"7002\":[777]}" }.ToJson());
+                            }
+                            else PeerQueueSyncs.Add(msg);
+                        }
+                    }) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        // Sets a config item for the time of an action.
+        public static void WithConfig(string key, string value, Action action)
+        {
+            var item = ConfigStore.Instance.Get(key);
+            string old = item.value;
+            item.value = value;
+            try { action(); } finally { item.value = old; }
+        }
+
+        // One command to the rconfig listener, and its answer.
+        public static string Rconfig(string command)
+        {
+            using (var client = new TcpClient("127.0.0.1", 9010))
+            {
+                var writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+                writer.WriteLine(command);
+                return new StreamReader(client.GetStream()).ReadLine();
+            }
+        }
+
+        public static string Log()
+        {
+            using (var stream = new FileStream("logs/textchat.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                return new StreamReader(stream).ReadToEnd();
         }
 
         // The callbacks the dialer stand-in recorded, one line each.
@@ -89,7 +148,12 @@ namespace TextchatServer.Tests
 
         public void Send(MSMsg.MessageType type, uint sid, string content)
         {
-            m_Writer.WriteLine(JsonConvert.SerializeObject(new JObject { ["Type"] = type.ToString(), ["SessionId"] = sid, ["StringContent"] = content }));
+            Send(new MSMsg { Type = type, SessionId = sid, StringContent = content });
+        }
+
+        public void Send(MSMsg msg)
+        {
+            m_Writer.WriteLine(msg.ToJson());
         }
 
         // The next message of this type; the ones before it are passed over.
