@@ -28,6 +28,7 @@ namespace TextchatServer.Tests
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             File.Delete("callbacks.txt");
+            File.Delete("logs/textchat.log");
             m_ExtServices = Process.Start(new ProcessStartInfo("mono", "ExtServices.exe 8090") { UseShellExecute = false, RedirectStandardOutput = true });
             m_ExtServices.StandardOutput.ReadLine();
             Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My testcert.pfx") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
