@@ -1,5 +1,5 @@
-using System.Reflection;
-using System.ServiceProcess;
+using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using TpmsInterconnect;
 using Xunit;
@@ -13,10 +13,13 @@ namespace TextchatServer.Tests
         [Fact]
         public void ServiceStartIsRefusedWithoutLicenceAndStopsCleanly()
         {
-            var service = new Service();
-            typeof(ServiceBase).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] });
-            typeof(ServiceBase).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
-            Assert.Contains("Valid License is not found ! Stopping Service", ServerFixture.Log());
+            int refusals = ServerFixture.LogCount("Valid License is not found ! Stopping Service");
+            File.Delete("service.lock");
+            Process.Start("mono-service", "-l:service.lock -d:" + Directory.GetCurrentDirectory() + " TextchatServer.exe").WaitForExit();
+            Assert.True(ServerFixture.LogShows("Valid License is not found ! Stopping Service", refusals));
+            Process.Start("kill", File.ReadAllText("service.lock").Trim()).WaitForExit();
+            for (int i = 0; i < 50 && File.Exists("service.lock"); i++) System.Threading.Thread.Sleep(100);
+            Assert.False(File.Exists("service.lock"), "the service did not stop");
         }
 
         [Fact]
@@ -34,8 +37,7 @@ namespace TextchatServer.Tests
             using (var customer = Peer.Customer(ChatTests.Params("billing"), out sid))
             {
                 EventWaitHandle.OpenExisting(@"Global\textchat1_textchat_stat_event").Set();
-                Thread.Sleep(500);
-                Assert.Contains("sip:" + sid + " => ", ServerFixture.Log());
+                Assert.True(ServerFixture.LogShows("sip:" + sid + " => "));
                 customer.End();
             }
         }

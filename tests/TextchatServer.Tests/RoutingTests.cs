@@ -51,8 +51,8 @@ namespace TextchatServer.Tests
                 {
                     string sessionId = m_Fixture.Server.GetCustomer(sid).SessionId;
                     Assert.Equal("TimedOutInQueue", customer.Expect(MSMsg.MessageType.SYSTEMCALLBACKNOTIFY).StringContent);
-                    Assert.Contains("Work item added: textchat skill=5001 id=" + sessionId, ServerFixture.Log());
-                    Assert.Contains("Work item removed: textchat id=" + sessionId + " channel=chatserver reason=QueueTimedout", ServerFixture.Log());
+                    Assert.True(ServerFixture.LogShows("Work item added: textchat skill=5001 id=" + sessionId));
+                    Assert.True(ServerFixture.LogShows("Work item removed: textchat id=" + sessionId + " channel=chatserver reason=QueueTimedout"));
                     customer.End();
                 }
             });
@@ -61,8 +61,7 @@ namespace TextchatServer.Tests
             var gone = Queued("unknown", out sid2, out queued2);
             string sessionId2 = m_Fixture.Server.GetCustomer(sid2).SessionId;
             gone.End();
-            System.Threading.Thread.Sleep(300);
-            Assert.Contains("Work item removed: textchat id=" + sessionId2 + " channel=chatserver reason=CustomerDisconnected", ServerFixture.Log());
+            Assert.True(ServerFixture.LogShows("Work item removed: textchat id=" + sessionId2 + " channel=chatserver reason=CustomerDisconnected"));
         }
 
         [Fact]
@@ -76,7 +75,7 @@ namespace TextchatServer.Tests
                 {
                     Assert.StartsWith("6002,-1," + sid + ",", queued);
                     Assert.EndsWith(",,1", queued);
-                    Assert.Contains("Call placed to 127.0.0.1:5060: sid=" + sid + " ext=6002", ServerFixture.Log());
+                    Assert.True(ServerFixture.LogShows("Call placed to 127.0.0.1:5060: sid=" + sid + " ext=6002"));
                     customer.End();
                 }
                 Assert.Equal("OK", ServerFixture.Rconfig("set pbx1.addr"));
@@ -107,7 +106,7 @@ namespace TextchatServer.Tests
                 string queued;
                 using (var customer = Queued("billing", out sid, out queued))
                 {
-                    Assert.Contains("{" + sid + "} Failed to make SIP call via Media Server. Media Server disabled", ServerFixture.Log());
+                    Assert.True(ServerFixture.LogShows("{" + sid + "} Failed to make SIP call via Media Server. Media Server disabled"));
                     customer.End();
                 }
                 Assert.Equal("OK", ServerFixture.Rconfig("set enable.avmonitor true"));

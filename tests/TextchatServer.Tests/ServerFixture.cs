@@ -94,10 +94,20 @@ namespace TextchatServer.Tests
             }
         }
 
-        public static string Log()
+        // True when the log shows this text more than the given times within a few seconds.
+        public static bool LogShows(string text, int times = 0)
+        {
+            for (int i = 0; i < 50; i++, Thread.Sleep(100))
+            {
+                if (LogCount(text) > times) return true;
+            }
+            return false;
+        }
+
+        public static int LogCount(string text)
         {
             using (var stream = new FileStream("logs/textchat.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                return new StreamReader(stream).ReadToEnd();
+                return new StreamReader(stream).ReadToEnd().Split(new[] { text }, StringSplitOptions.None).Length - 1;
         }
 
         // The callbacks the dialer stand-in recorded, one line each.
