@@ -1,6 +1,3 @@
-using System.Linq;
-using Newtonsoft.Json.Linq;
-using RConfigProvider;
 using TpmsInterconnect;
 using Xunit;
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using RConfigProvider;
 using TpmsInterconnect;
 using Xunit;
