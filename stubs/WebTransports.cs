@@ -58,7 +58,11 @@ namespace TpmsInterconnect
             {
                 var uri = new Uri(m_Url);
                 m_Server = new WebSocketServer(IPAddress.Any, uri.Port, uri.Scheme == "wss");
-                if (m_CertThumb != null) m_Server.SslConfiguration.ServerCertificate = FindCertificate(m_CertThumb);
+                if (m_CertThumb != null)
+                {
+                    m_Server.SslConfiguration.ServerCertificate = FindCertificate(m_CertThumb);
+                    m_Server.SslConfiguration.EnabledSslProtocols |= System.Security.Authentication.SslProtocols.Tls12;
+                }
                 m_Server.AddWebSocketService<Behavior>(uri.AbsolutePath, b => b.Owner = this);
                 m_Server.Start();
                 log.Info("WebSocket listener on " + m_Url);

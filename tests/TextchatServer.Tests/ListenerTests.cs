@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
 using System.Net.WebSockets;
+using System.Security.Authentication;
 using System.Text;
 using System.Threading;
 using RConfigProvider;
@@ -82,6 +84,23 @@ namespace TextchatServer.Tests
                 writer.WriteLine(SessionStart());
                 Assert.Equal(MSMsg.MessageType.MEDIASERVERSTART, MSMsg.FromJson(new StreamReader(ssl).ReadLine()).Type);
                 writer.WriteLine(SessionEnd);
+            }
+        }
+
+        [Fact]
+        public void SecureWebSocketListenerCarriesASessionOverTls12()
+        {
+            var received = new BlockingCollection<string>();
+            using (var ws = new WebSocketSharp.WebSocket("wss://127.0.0.1:9008/"))
+            {
+                ws.SslConfiguration.EnabledSslProtocols = SslProtocols.Tls12;
+                ws.SslConfiguration.ServerCertificateValidationCallback = (s, cert, chain, errors) => cert.GetCertHashString() == "9B725CE8C93177BCC10474E6288E6696972D9419";
+                ws.OnMessage += (s, e) => received.Add(e.Data);
+                ws.Connect();
+                ws.Send(SessionStart());
+                Assert.True(received.TryTake(out var text, 10000));
+                Assert.Equal(MSMsg.MessageType.MEDIASERVERSTART, MSMsg.FromJson(text).Type);
+                ws.Send(SessionEnd);
             }
         }
     }
