@@ -177,6 +177,7 @@ namespace TextchatServer
             if (idx != 1)  // 0 == Disconnected  1 == Responded   258(==WaitHandle.WaitTimeout)  == Timedout
             {
                 server.logw("Failed to make SIP call via Media Server. Timedout or custmoer disconnected", ani);
+                requests.TryRemove(id_str, out request);  // No responce awaited any more
                 return (idx == 258) ? Customer.RouteEndStatus.TimedOut : Customer.RouteEndStatus.CustomerDisconnected;
             }
 

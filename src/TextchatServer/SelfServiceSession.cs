@@ -1,5 +1,6 @@
 using TpmsInterconnect;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using TextActionEngine;
 using System.Threading;
@@ -11,6 +12,7 @@ namespace TextchatServer
     {
         private Customer m_Cust;
         private List<ChatMessage> m_History = new List<ChatMessage>();
+        private ConcurrentQueue<MSMsg> m_Pending = new ConcurrentQueue<MSMsg>();
         private bool m_MarkedToEnd = false;
         public SelfServiceSession(Customer cust)
         {
@@ -86,7 +88,9 @@ namespace TextchatServer
 
         public void Submit(MSMsg msg)
         {
-            ThreadPool.QueueUserWorkItem(__performOnThread, msg);
+            // One message at a time, in the order submitted: each work item takes the oldest pending one
+            m_Pending.Enqueue(msg);
+            ThreadPool.QueueUserWorkItem(_ => { lock (m_History) { MSMsg next; if (m_Pending.TryDequeue(out next)) __performOnThread(next); } });
         }
 
         public void MarkToEnd()

@@ -34,6 +34,25 @@ namespace TextchatServer.Tests
         }
 
         [Fact]
+        public void TextsSentAtOnceAreAnsweredInTheirOrder()
+        {
+            // The texts race the greeting to the thread pool: a few rounds show a lost order
+            for (int i = 0; i < 25; i++)
+            {
+                int sid;
+                using (var customer = Peer.Customer(ChatTests.Params("billing", extra: new { enable_autoresp = true }), out sid))
+                {
+                    customer.Send(MSMsg.MessageType.CHAT, (uint)sid, "what are your hours?");
+                    customer.Send(MSMsg.MessageType.CHAT, (uint)sid, "my balance?");
+                    Assert.StartsWith("Hello, I am the virtual assistant.", customer.Expect(MSMsg.MessageType.SystemMsg).StringContent);
+                    Assert.StartsWith("We are open", customer.Expect(MSMsg.MessageType.SystemMsg).StringContent);
+                    Assert.StartsWith("You can see your balance", customer.Expect(MSMsg.MessageType.SystemMsg).StringContent);
+                    customer.End();
+                }
+            }
+        }
+
+        [Fact]
         public void InBuiltAgentAnswersACustomerWhoseIntentMapsToIt()
         {
             int sid;
