@@ -129,7 +129,7 @@ namespace TextchatServer
             string uui = info.GetHandler()?.GetSipUUI() ?? ani;
 
             // Add UUI to media control request...
-            (json as JObject).Add("uui", uui);
+            json.Add("uui", uui);
 
             msg.StringContent = json.ToString();
 
@@ -178,7 +178,7 @@ namespace TextchatServer
             {
                 server.logw("Failed to make SIP call via Media Server. Timedout or custmoer disconnected", ani);
                 requests.TryRemove(id_str, out request);  // No responce awaited any more
-                return (idx == 258) ? Customer.RouteEndStatus.TimedOut : Customer.RouteEndStatus.CustomerDisconnected;
+                return (idx == WaitHandle.WaitTimeout) ? Customer.RouteEndStatus.TimedOut : Customer.RouteEndStatus.CustomerDisconnected;
             }
 
             // Request responce received

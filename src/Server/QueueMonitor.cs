@@ -60,9 +60,9 @@ namespace TextchatServer
                     int.TryParse(sessionId, out intVal_sessionId);
                     int.TryParse(position, out intVal_position);
 
-                    if (action.ToString().ToLower() == "add")
+                    if (action.ToLower() == "add")
                         SessionQueueManager.GetInstance().EnQueue(qid, intVal_sessionId, 'P');
-                    else if (action.ToString().ToLower() == "remove")
+                    else if (action.ToLower() == "remove")
                     {
                         // Remove the sessions in queue ! Assume its going to ONDEMAND or Remanages channel
                         ThreadPool.QueueUserWorkItem(new WaitCallback(QueueMonitor.GetInstance().RemoveSessionID), intVal_sessionId);

@@ -140,7 +140,7 @@ namespace TextchatServer
             else if (message.Type == MSMsg.MessageType.SESSIONEND)
             {
                 m_bSessionEndReceived = true;
-                if (ReleaseWorkQueueWaitWithSessionEnd == true)
+                if (ReleaseWorkQueueWaitWithSessionEnd)
                 {
                     logd("forucefully releasing workqueue wait reset event with sessionEnd message. base on configuration['ReleaseWorkQueueWaitWithSessionEnd'].");
                     m_disconnectEvent.Set();
@@ -263,7 +263,7 @@ namespace TextchatServer
 
         public string ParseParam(string param)
         {
-            if (param == string.Empty || param == "")
+            if (param == string.Empty)
             {
                 return "";
             }
@@ -417,8 +417,7 @@ namespace TextchatServer
                         queuedMsg.StringContent = SessionInfo.Skill + ",";
                         queuedMsg.StringContent += (qssk != null) ? ((qssk.m_CallsInQueue + 1).ToString()) : "-1";
                         queuedMsg.StringContent += "," + ShortSid.ToString() + "," + SessionId + ",,1";
-                        
-                        if (pa != null) { }
+
                         queuedMsg.SessionId = (uint)this.ShortSid;
                         m_QueuedTime = DateTime.Now;
                         WriteMessage(queuedMsg);
@@ -436,7 +435,6 @@ namespace TextchatServer
                         queuedMsg.StringContent += !String.IsNullOrEmpty(data[0]) ? (data[0]) : "-1";
 
                         queuedMsg.StringContent += "," + ShortSid.ToString() + "," + SessionId + ",,0";
-                        if (pa != null) { }                       
                         queuedMsg.SessionId = (uint)this.ShortSid;
                        
                         m_QueuedTime = DateTime.Now;
@@ -650,7 +648,7 @@ namespace TextchatServer
 
 
                 workItemName = SessionInfo.ChatMode + "chat";
-                if (m_disconnectEvent.WaitOne(0) == true)
+                if (m_disconnectEvent.WaitOne(0))
                 {
                     logd("Customer is already disconnected, So not adding to Workqueue");
                     return RouteEndStatus.CustomerDisconnected;
@@ -670,7 +668,7 @@ namespace TextchatServer
             if (s_EnableSessionQueue.value == "true")
                 sessionQueuePosition = AddSessionDetailsToSessionQueue(skill, ShortSid);
 
-            string audiomsg = string.Empty + sessionQueuePosition.ToString()+ "|waiting queue postion is:" + sessionQueuePosition.ToString();
+            string audiomsg = sessionQueuePosition.ToString() + "|waiting queue postion is:" + sessionQueuePosition.ToString();
 
             try
             {
@@ -697,8 +695,7 @@ namespace TextchatServer
             }
             
             logi("Waiting for Workqueue Timeout " + WqSecs + " Seconds");
-            bool bCustDisconnected = false;
-            bCustDisconnected = m_disconnectEvent.WaitOne(1000 * (WqSecs));
+            bool bCustDisconnected = m_disconnectEvent.WaitOne(1000 * (WqSecs));
             logd("End of waiting time, checking status");
             if (InSession)
             {
@@ -809,8 +806,8 @@ namespace TextchatServer
             string cbTime, cbNumber;
             try
             {
-                cbTime = ((object)j["time"]).ToString();
-                cbNumber = ((object)j["number"]).ToString();
+                cbTime = j["time"].ToString();
+                cbNumber = j["number"].ToString();
             }
             catch (Exception)
             {

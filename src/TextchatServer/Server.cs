@@ -244,12 +244,12 @@ namespace TextchatServer
                     return false;
                 }
 
-                if (System.String.IsNullOrEmpty(Customer.s_VaStartToken.value))
+                if (string.IsNullOrEmpty(Customer.s_VaStartToken.value))
                 {
                     log.Warn("'vastart' has not been specified");
                 }
 
-                m_InstanceName = System.Configuration.ConfigurationManager.AppSettings["instance"].ToString();
+                m_InstanceName = ConfigurationManager.AppSettings["instance"].ToString();
                 SetupWaitEvent();
                 Thread statThread = new Thread(doStatLogs);
                 statThread.IsBackground = true;
@@ -344,7 +344,7 @@ namespace TextchatServer
             {
                 MSMsg msg = new MSMsg();
                 msg.Type = MSMsg.MessageType.ClientMessage;
-                msg.SessionId = (uint)(cust.ShortSid);
+                msg.SessionId = (uint)cust.ShortSid;
                 msg.StringContent = "Please wait..";
             }
         }
@@ -566,7 +566,7 @@ namespace TextchatServer
             try
             {
                 sessionID = (int)e;
-                log.Info($"Remove SessionId {sessionID.ToString()} from SessionQueue");
+                log.Info($"Remove SessionId {sessionID} from SessionQueue");
                 SessionQueueManager.GetInstance().DeQueue(sessionID);
             }
             catch (Exception ec)
@@ -640,7 +640,7 @@ namespace TextchatServer
                 int sessionId = (int)msg.SessionId;
                 if(Customer.s_EnableSessionQueue.value == "true")  System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(RemoveSessionIDFromQueue), sessionId);
 
-                if (users.TryGetValue(sessionId, out Customer customer) == true)
+                if (users.TryGetValue(sessionId, out Customer customer))
                 {
                     agent.SetSids(customer.SessionId, sessionId);
                     lock (_sessionLock[agent.SessionId])
@@ -663,15 +663,6 @@ namespace TextchatServer
                         }
                         else
                         {
-                            try
-                            {
-                            }
-                            catch (Exception e)
-                            {
-                                loge("error in updateMapAndSetNric, proceed with exiting NRIC", agent.LoggingId, e);
-                            }
-
-
                             customer.AppendQueueTimeToStartMsg();
                             customer.PrepareSessionStartMsg();
 

@@ -69,8 +69,6 @@ namespace TextchatServer
         public static bool SetSocialMediaInfoHandlerClass(string name, string dll)
         {
             m_SocialMediaClass = Type.GetType(name + ", " + dll);
-            if(m_SocialMediaClass.HasElementType)
-            { }
             CreateObjectByClassName(m_SocialMediaClass, new SessionInfo(null));
             return true;
         }
@@ -82,8 +80,7 @@ namespace TextchatServer
 
         public static AbstractSessionHandler CreateObjectByClassName(Type type, SessionInfo info)
         {
-            AbstractSessionHandler ret = (AbstractSessionHandler)Activator.CreateInstance(type, info);
-            return ret;
+            return (AbstractSessionHandler)Activator.CreateInstance(type, info);
         }
         public virtual bool MakeUserCallBackRequest(ExtServiceCalls.CbReqType type, string number, string time)
         {
@@ -210,7 +207,7 @@ namespace TextchatServer
                 ChatMode = token.ToString().ToLower();
             }
             token = m_Job["comm_path"];
-            if((token == null ? null : token.ToString()) == "smm")
+            if(token?.ToString() == "smm")
             {
                 m_SelectedHandler = CreateObjectByClassName(m_SocialMediaClass, this);
             }
@@ -219,7 +216,7 @@ namespace TextchatServer
                 m_SelectedHandler = CreateObjectByClassName(m_ChatClass, this);
             }
             m_SelectedHandler.ShortSid = ShortSid;
-            CommPath = (token == null ? "-" : token.ToString());
+            CommPath = token?.ToString() ?? "-";
             try
             {
                 _decodeCustomDetails(m_Job);

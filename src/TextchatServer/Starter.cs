@@ -59,8 +59,7 @@ namespace TextchatServer
                         {
                             Console.WriteLine("Type the file path to decrypt :");
                             string filepath = Console.ReadLine();
-                            FileStream ff = new FileStream(filepath, FileMode.Open, FileAccess.Read);
-                            string cont = System.IO.File.ReadAllText(filepath);
+                            string cont = File.ReadAllText(filepath);
                             string deccont = Crypt.Instance.Decrypt(cont);
                             Console.WriteLine(deccont);
                         }
@@ -214,7 +213,7 @@ namespace TextchatServer
             TestMSConnection testServer = new TestMSConnection();
             srvr.UserOnNewConnection(testServer);
 
-            testServer.TestSendMessage(m); ;
+            testServer.TestSendMessage(m);
         }
     }
 }
