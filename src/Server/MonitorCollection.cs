@@ -142,7 +142,7 @@ namespace TextchatServer
             request.monitor = new Key();
             request.id = id_str;
             request.request = json;
-            (request.monitor as KeyAcccess).Key = id; // Use this monitor once bridge is successful
+            (request.monitor as KeyAccess).Key = id; // Use this monitor once bridge is successful
 
             // Abort if customer disconnected during the request
             // This avoids media servers getting stuck in timeout for simple cases
@@ -264,7 +264,7 @@ namespace TextchatServer
 
             if (redirect && key == null) // We do not have a bound monitor, this should the case until the first monitor messages
             {
-                KeyAcccess key_access;
+                KeyAccess key_access;
                 lock (session.SessionInfo)
                 {
                     key_access = session.SessionInfo.BoundMonitor;
@@ -278,7 +278,7 @@ namespace TextchatServer
 
                     // Use this connection for future messages too
                     Key key_bind = new Key();
-                    (key_bind as KeyAcccess).Key = key;
+                    (key_bind as KeyAccess).Key = key;
                     lock (session.SessionInfo)
                     {
                         session.SessionInfo.BoundMonitor = key_bind; // Bind current session handling media monitor
@@ -308,7 +308,7 @@ namespace TextchatServer
             string id = null;
             lock (info)
             {
-                KeyAcccess key = info.BoundMonitor;
+                KeyAccess key = info.BoundMonitor;
                 if (key != null) id = key.Key;
             }
             if (id == null) return;
@@ -335,9 +335,9 @@ namespace TextchatServer
         }
 
         // Generic key
-        public class Key : KeyAcccess // Generic key (hide key promise)
+        public class Key : KeyAccess // Generic key (hide key promise)
         {
-            string KeyAcccess.Key { get; set; }
+            string KeyAccess.Key { get; set; }
         }
 
         // External comms disable state
@@ -367,7 +367,7 @@ namespace TextchatServer
             void End(SessionInfo info);
         }
 
-        private interface KeyAcccess
+        private interface KeyAccess
         {
             string Key { get; set; }
         }
@@ -401,20 +401,20 @@ namespace TextchatServer
             Connection.OnNewMessage += OnNewMessage;
             ctrlHandler = ctrl;
 
-            string mqils = System.Configuration.ConfigurationManager.AppSettings["MediaServerRedirectTypes"];
-            if (mqils != null)
+            string typeList = System.Configuration.ConfigurationManager.AppSettings["MediaServerRedirectTypes"];
+            if (typeList != null)
             {
-                IEnumerable<string> types = mqils.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
+                IEnumerable<string> types = typeList.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
                 foreach (string t in types)
                 {
                     extRedirectTypes_.Add(t);
                 }
             }
 
-            mqils = System.Configuration.ConfigurationManager.AppSettings["MediaServerForwardTypes"];
-            if (mqils != null)
+            typeList = System.Configuration.ConfigurationManager.AppSettings["MediaServerForwardTypes"];
+            if (typeList != null)
             {
-                IEnumerable<string> types = mqils.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
+                IEnumerable<string> types = typeList.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
                 foreach (string t in types)
                 {
                     extForwardTypes_.Add(t);

@@ -170,10 +170,10 @@ namespace TextchatServer
         {
             try
             {
-                MSMsg operation = o as MSMsg;
+                MSMsg message = o as MSMsg;
                 log.Debug("Broadcast this message to all other servers");
 
-                if (operation == null)
+                if (message == null)
                     throw new Exception("Empty MSMsg");
 
                 List<KeyValuePair<Client, string>> disconnectedServer = new List<KeyValuePair<Client, string>>();
@@ -184,7 +184,7 @@ namespace TextchatServer
                     {
                         // Check if TCP connection is connected.
                         if (entry.Key.IsConnected())
-                            entry.Key.SendMessage(operation);
+                            entry.Key.SendMessage(message);
                         else
                         {
                             log.Debug("Server is unreachable: " + entry.Key?.ToString() + ":" + entry.Value);
@@ -198,7 +198,7 @@ namespace TextchatServer
                     }
                 }
                 // Try to revive the unreachable servers.
-                ConnectUnreachableServers(disconnectedServer, operation);
+                ConnectUnreachableServers(disconnectedServer, message);
             }
             catch (Exception ex)
             {

@@ -21,10 +21,10 @@ namespace TextchatServer
 
         public MSMsg GetInnerMessage()
         {
-            MSMsg inMag = new MSMsg();
-            inMag.SessionId = 0;
-            inMag.StringContent = this.StringContent;
-            return inMag;
+            MSMsg innerMsg = new MSMsg();
+            innerMsg.SessionId = 0;
+            innerMsg.StringContent = this.StringContent;
+            return innerMsg;
         }
     }
 }

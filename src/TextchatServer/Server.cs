@@ -23,7 +23,7 @@ namespace TextchatServer
         ConfigStore.ConfigItem m_BlindTransferTimeout = null;
         ConfigStore.ConfigItem m_EnableCallAgentMsg = null;
         Dictionary<int, TpmsInterconnect.Server> m_Listeners = new Dictionary<int, TpmsInterconnect.Server>();
-        ConfigStore.ConfigItem redirectToMonotorConfig = null;
+        ConfigStore.ConfigItem redirectToMonitorConfig = null;
         EventWaitHandle waitHandle;
         private int m_maxSessionCount;
         private string m_InstanceName;
@@ -67,35 +67,35 @@ namespace TextchatServer
                 log.Debug("LISTENER : $" + JsonConvert.SerializeObject(listener));
                 Console.WriteLine("LISTENER " + listener.Type + "-" + listener.User);
 
-                TpmsInterconnect.MSConnection.OnConnectionChange usernconnn;
-                TpmsInterconnect.MSConnection.OnConnectionChange usernconnc;
+                TpmsInterconnect.MSConnection.OnConnectionChange onNewConnection;
+                TpmsInterconnect.MSConnection.OnConnectionChange onConnectionClosed;
 
                 string cert = (null != listener.Cert && listener.Cert != string.Empty) ? listener.Cert : genericCertThumb;
 
                 if (listener.User == "customer")
                 {
-                    usernconnn = this.UserOnNewConnection;
-                    usernconnc = this.UserOnConnectionClosed;
+                    onNewConnection = this.UserOnNewConnection;
+                    onConnectionClosed = this.UserOnConnectionClosed;
                 }
                 else if (listener.User == "agent")
                 {
-                    usernconnn = this.AgentOnNewConnection;
-                    usernconnc = this.AgentOnConnectionClosed;
+                    onNewConnection = this.AgentOnNewConnection;
+                    onConnectionClosed = this.AgentOnConnectionClosed;
                 }
                 else if (listener.User == "monitor")
                 {
-                    usernconnn = this.MonitorOnNewConnection;
-                    usernconnc = this.MonitorOnConnectionClosed;
+                    onNewConnection = this.MonitorOnNewConnection;
+                    onConnectionClosed = this.MonitorOnConnectionClosed;
                 }
                 else if ("syncqueue" == listener.User)
                 {
-                    usernconnn = this.QueueMonitorOnNewConnection;
-                    usernconnc = this.QueueMonitorOnConnectionClosed;
+                    onNewConnection = this.QueueMonitorOnNewConnection;
+                    onConnectionClosed = this.QueueMonitorOnConnectionClosed;
                 }
                 else
                 {
-                    usernconnn = null;
-                    usernconnc = null;
+                    onNewConnection = null;
+                    onConnectionClosed = null;
                     log.Warn("LISTENER IGNORED, Invalid 'user( " + listener.User + " )' for Listener on Port '" + listener.Port);
                     continue;
                 }
@@ -103,16 +103,16 @@ namespace TextchatServer
                 TpmsInterconnect.Server server;
                 if (listener.Type == "websocket")
                 {
-                    server = new WSServer(null, usernconnn, usernconnc, ((listener.IsSecure) ? "wss" : "ws") + "://0.0.0.0:" + listener.Port + "/", listener.IsSecure ? cert : null);
+                    server = new WSServer(null, onNewConnection, onConnectionClosed, ((listener.IsSecure) ? "wss" : "ws") + "://0.0.0.0:" + listener.Port + "/", listener.IsSecure ? cert : null);
                 }
                 else if (listener.Type == "tcp")
                 {
-                    server = new TcpServer(null, usernconnn, usernconnc, listener.Port, listener.IsSecure ? cert : null, listener.ClientName);
+                    server = new TcpServer(null, onNewConnection, onConnectionClosed, listener.Port, listener.IsSecure ? cert : null, listener.ClientName);
                 }
                 else if (listener.Type == "kai")
                 {
-                    ConfigStore.ConfigItem kaiUrlCountCfg = ConfigStore.Instance.GetOrSet("listener-" + listener.Port + ".far-end-url", "https://invalid.url.com");
-                    server = new HttpServer(usernconnn, usernconnc, listener.Port, "/livechat", listener.IsSecure, kaiUrlCountCfg);
+                    ConfigStore.ConfigItem farEndUrlCfg = ConfigStore.Instance.GetOrSet("listener-" + listener.Port + ".far-end-url", "https://invalid.url.com");
+                    server = new HttpServer(onNewConnection, onConnectionClosed, listener.Port, "/livechat", listener.IsSecure, farEndUrlCfg);
                 }
                 else
                 {
@@ -218,8 +218,8 @@ namespace TextchatServer
 
 
                 log.Info("configs: avmonitor");
-                redirectToMonotorConfig = ConfigStore.Instance.GetOrSet("enable.avmonitor", "false", "bool");
-                redirectToMonotorConfig.AddValidator(
+                redirectToMonitorConfig = ConfigStore.Instance.GetOrSet("enable.avmonitor", "false", "bool");
+                redirectToMonitorConfig.AddValidator(
                     (string nv) =>
                     {
                         monitors.Redirect = (nv == "true");
@@ -227,8 +227,8 @@ namespace TextchatServer
                         return new Tuple<bool, string>(true, null);
                     }
                     );
-                monitors.Redirect = (redirectToMonotorConfig.value == "true");
-                log.Info("    = " + redirectToMonotorConfig.value);
+                monitors.Redirect = (redirectToMonitorConfig.value == "true");
+                log.Info("    = " + redirectToMonitorConfig.value);
 
                 log.Info("Initializing SessionQueueManager");
                 SessionQueueManager.GetInstance().SetCustomerInterface(this);
@@ -413,7 +413,7 @@ namespace TextchatServer
             {
                 logi("Reconnect Message received", conn.LoggingId);
                 int custId = (int)message.SessionId;
-                string vastart = message.StringContent;
+                string encryptedCustomerId = message.StringContent;
 
                 if (!users.ContainsKey(custId))
                 {
@@ -423,9 +423,9 @@ namespace TextchatServer
                 }
 
                 Customer cust = users[custId];
-                string cpas = cust.ParseParam(vastart);
+                string customerId = cust.ParseParam(encryptedCustomerId);
 
-                if (cust.SessionInfo.GetCustomerId() != cpas)
+                if (cust.SessionInfo.GetCustomerId() != customerId)
                 {
                     logw("Encrypted cif doesn't match, closing new connection", conn.LoggingId);
                     SendSessionEndAndClose(conn, "Param does not match");
