@@ -158,7 +158,7 @@ namespace TextchatServer
 
                 /* Customer conf */
                 log.Info("configs: rqdrop.limit");
-                Customer.s_CallQueueThreashold = ConfigStore.Instance.Get("rqdrop.limit");
+                Customer.s_CallQueueThreshold = ConfigStore.Instance.Get("rqdrop.limit");
 
                 log.Info("configs: decrypt.enable");
                 Customer.s_bEncryptedParam = ConfigStore.Instance.GetOrSet("enable.decrypt", "true", "bool");
@@ -280,7 +280,7 @@ namespace TextchatServer
             try
             {
                 Session sess = new Session(user, agent, id, shortSid);
-                user.OnNewCustomerMessage -= PostStart_CutomerOnNewMessage;
+                user.OnNewCustomerMessage -= PostStart_CustomerOnNewMessage;
                 agent.OnNewAgentMessage -= AgentOnNewMessage;
 
                 monitors.RegisterMonitor(sess);
@@ -338,7 +338,7 @@ namespace TextchatServer
             }
         }
 
-        public void PostStart_CutomerOnNewMessage(MSMsg message, Customer cust)
+        public void PostStart_CustomerOnNewMessage(MSMsg message, Customer cust)
         {
             if (message.Type == MSMsg.MessageType.ClientMessage)
             {
@@ -374,7 +374,7 @@ namespace TextchatServer
                     logi("Customer side MSConnection loggingid= " + conn.LoggingId + " connid= " + conn.ConnectionId + ")", cust.LoggingId);
 
                     conn.UserObj = cust;
-                    cust.OnNewCustomerMessage += PostStart_CutomerOnNewMessage;
+                    cust.OnNewCustomerMessage += PostStart_CustomerOnNewMessage;
                     cust.OnSessionTimeout += CustomerSessionClose;
                     try
                     {
@@ -659,7 +659,7 @@ namespace TextchatServer
                                 customer.PrepareSessionStartMsg();
                             }
                             sess.AddAgent(agent);
-                            sess.SendToAllOters(msg, agent);
+                            sess.SendToAllOthers(msg, agent);
                         }
                         else
                         {

@@ -92,10 +92,10 @@ namespace TextchatServer
                 RemoveAgent(agent, message);
                 return;
             }
-            SendToAllOters(message, agent);
+            SendToAllOthers(message, agent);
         }
 
-        public void SendToAllOters(MSMsg message, Agent agent, bool CheckBarging=false)
+        public void SendToAllOthers(MSMsg message, Agent agent, bool CheckBarging=false)
         {
             foreach (var ag in m_Agents.Where(x => x.Value.AgentId != agent.AgentId))
             {
@@ -117,7 +117,7 @@ namespace TextchatServer
             m_User.WriteMessage(message);
         }
 
-        public void SendToAllOters(MSMsg message, Customer cust)
+        public void SendToAllOthers(MSMsg message, Customer cust)
         {
             foreach (var ag in m_Agents.Values)
             {
@@ -182,7 +182,7 @@ namespace TextchatServer
                     return;
                 }
             }
-            SendToAllOters(message, cust);
+            SendToAllOthers(message, cust);
         }
 
         public void SetCustomer(Customer cust)
@@ -331,7 +331,7 @@ namespace TextchatServer
                             at.IsSessionEndedByAgent = true;
                         }
                     }
-                    SendToAllOters(message, at, true);
+                    SendToAllOthers(message, at, true);
                     at.Close();
                 }
             }
@@ -425,7 +425,7 @@ namespace TextchatServer
                 }
                 else if ("wq" == type.ToLower())
                 {
-                    PerfomWorQueueRouting(toq);
+                    PerformWorkQueueRouting(toq);
                 }
                 else if("ms" == type.ToLower())
                 {
@@ -540,7 +540,7 @@ namespace TextchatServer
             }
 
         }
-        void PerfomWorQueueRouting(String skill)
+        void PerformWorkQueueRouting(String skill)
         {
             try
             {

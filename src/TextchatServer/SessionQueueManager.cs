@@ -269,7 +269,7 @@ namespace TextchatServer
             }
         }
 
-        public void DeSerializVDNSessionList(string vdnSessionlist)
+        public void DeSerializeVDNSessionList(string vdnSessionlist)
         {
             try
             {
