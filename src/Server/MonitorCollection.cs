@@ -142,7 +142,7 @@ namespace TextchatServer
             request.monitor = new Key();
             request.id = id_str;
             request.request = json;
-            (request.monitor as KeyAccess).Key = id; // Use this monitor once bridge is successful
+            (request.monitor as KeyAcccess).Key = id; // Use this monitor once bridge is successful
 
             // Abort if customer disconnected during the request
             // This avoids media servers getting stuck in timeout for simple cases
@@ -264,7 +264,7 @@ namespace TextchatServer
 
             if (redirect && key == null) // We do not have a bound monitor, this should the case until the first monitor messages
             {
-                KeyAccess key_access;
+                KeyAcccess key_access;
                 lock (session.SessionInfo)
                 {
                     key_access = session.SessionInfo.BoundMonitor;
@@ -278,7 +278,7 @@ namespace TextchatServer
 
                     // Use this connection for future messages too
                     Key key_bind = new Key();
-                    (key_bind as KeyAccess).Key = key;
+                    (key_bind as KeyAcccess).Key = key;
                     lock (session.SessionInfo)
                     {
                         session.SessionInfo.BoundMonitor = key_bind; // Bind current session handling media monitor
@@ -308,7 +308,7 @@ namespace TextchatServer
             string id = null;
             lock (info)
             {
-                KeyAccess key = info.BoundMonitor;
+                KeyAcccess key = info.BoundMonitor;
                 if (key != null) id = key.Key;
             }
             if (id == null) return;
@@ -335,9 +335,9 @@ namespace TextchatServer
         }
 
         // Generic key
-        public class Key : KeyAccess // Generic key (hide key promise)
+        public class Key : KeyAcccess // Generic key (hide key promise)
         {
-            string KeyAccess.Key { get; set; }
+            string KeyAcccess.Key { get; set; }
         }
 
         // External comms disable state
@@ -367,7 +367,7 @@ namespace TextchatServer
             void End(SessionInfo info);
         }
 
-        private interface KeyAccess
+        private interface KeyAcccess
         {
             string Key { get; set; }
         }

@@ -308,7 +308,7 @@ namespace TextchatServer
                     string[] result = msg.StringContent.Split('$');
 
                     SessionQueueManager.GetInstance().DeSerializeSessionQueue(result[0]);
-                    SessionQueueManager.GetInstance().DeSerializeVDNSessionList(result[1]);
+                    SessionQueueManager.GetInstance().DeSerializVDNSessionList(result[1]);
                 }
             }
             catch (Exception ex)

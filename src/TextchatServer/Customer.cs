@@ -15,7 +15,7 @@ namespace TextchatServer
         private bool ReleaseWorkQueueWaitWithSessionEnd = false;
         private static Logger.Logger __log = new Logger.Logger(typeof(Customer));
 
-        public static ConfigStore.ConfigItem s_CallQueueThreshold = null;
+        public static ConfigStore.ConfigItem s_CallQueueThreashold = null;
         public static ConfigStore.ConfigItem s_bEncryptedParam = null;
         public static ConfigStore.ConfigItem s_iSessionTimeoutSeconds = null;
         public static ConfigStore.ConfigItem s_VaStartToken = null;
@@ -388,7 +388,7 @@ namespace TextchatServer
                         logd("Thread_2 end(3)");
                         return;
                     }
-                    else if (qssk.m_CallsInQueue > int.Parse(s_CallQueueThreshold.value))
+                    else if (qssk.m_CallsInQueue > int.Parse(s_CallQueueThreashold.value))
                     {
                         MakeSysCallbackRequest("QueueIsTooBig");
                         logd("Thread_2 end(4)");
@@ -417,7 +417,7 @@ namespace TextchatServer
                         queuedMsg.StringContent = SessionInfo.Skill + ",";
                         queuedMsg.StringContent += (qssk != null) ? ((qssk.m_CallsInQueue + 1).ToString()) : "-1";
                         queuedMsg.StringContent += "," + ShortSid.ToString() + "," + SessionId + ",,1";
-
+                        
                         queuedMsg.SessionId = (uint)this.ShortSid;
                         m_QueuedTime = DateTime.Now;
                         WriteMessage(queuedMsg);

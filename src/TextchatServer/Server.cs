@@ -23,7 +23,7 @@ namespace TextchatServer
         ConfigStore.ConfigItem m_BlindTransferTimeout = null;
         ConfigStore.ConfigItem m_EnableCallAgentMsg = null;
         Dictionary<int, TpmsInterconnect.Server> m_Listeners = new Dictionary<int, TpmsInterconnect.Server>();
-        ConfigStore.ConfigItem redirectToMonitorConfig = null;
+        ConfigStore.ConfigItem redirectToMonotorConfig = null;
         EventWaitHandle waitHandle;
         private int m_maxSessionCount;
         private string m_InstanceName;
@@ -158,7 +158,7 @@ namespace TextchatServer
 
                 /* Customer conf */
                 log.Info("configs: rqdrop.limit");
-                Customer.s_CallQueueThreshold = ConfigStore.Instance.Get("rqdrop.limit");
+                Customer.s_CallQueueThreashold = ConfigStore.Instance.Get("rqdrop.limit");
 
                 log.Info("configs: decrypt.enable");
                 Customer.s_bEncryptedParam = ConfigStore.Instance.GetOrSet("enable.decrypt", "true", "bool");
@@ -218,8 +218,8 @@ namespace TextchatServer
 
 
                 log.Info("configs: avmonitor");
-                redirectToMonitorConfig = ConfigStore.Instance.GetOrSet("enable.avmonitor", "false", "bool");
-                redirectToMonitorConfig.AddValidator(
+                redirectToMonotorConfig = ConfigStore.Instance.GetOrSet("enable.avmonitor", "false", "bool");
+                redirectToMonotorConfig.AddValidator(
                     (string nv) =>
                     {
                         monitors.Redirect = (nv == "true");
@@ -227,8 +227,8 @@ namespace TextchatServer
                         return new Tuple<bool, string>(true, null);
                     }
                     );
-                monitors.Redirect = (redirectToMonitorConfig.value == "true");
-                log.Info("    = " + redirectToMonitorConfig.value);
+                monitors.Redirect = (redirectToMonotorConfig.value == "true");
+                log.Info("    = " + redirectToMonotorConfig.value);
 
                 log.Info("Initializing SessionQueueManager");
                 SessionQueueManager.GetInstance().SetCustomerInterface(this);
@@ -280,7 +280,7 @@ namespace TextchatServer
             try
             {
                 Session sess = new Session(user, agent, id, shortSid);
-                user.OnNewCustomerMessage -= PostStart_CustomerOnNewMessage;
+                user.OnNewCustomerMessage -= PostStart_CutomerOnNewMessage;
                 agent.OnNewAgentMessage -= AgentOnNewMessage;
 
                 monitors.RegisterMonitor(sess);
@@ -338,7 +338,7 @@ namespace TextchatServer
             }
         }
 
-        public void PostStart_CustomerOnNewMessage(MSMsg message, Customer cust)
+        public void PostStart_CutomerOnNewMessage(MSMsg message, Customer cust)
         {
             if (message.Type == MSMsg.MessageType.ClientMessage)
             {
@@ -374,7 +374,7 @@ namespace TextchatServer
                     logi("Customer side MSConnection loggingid= " + conn.LoggingId + " connid= " + conn.ConnectionId + ")", cust.LoggingId);
 
                     conn.UserObj = cust;
-                    cust.OnNewCustomerMessage += PostStart_CustomerOnNewMessage;
+                    cust.OnNewCustomerMessage += PostStart_CutomerOnNewMessage;
                     cust.OnSessionTimeout += CustomerSessionClose;
                     try
                     {
@@ -659,7 +659,7 @@ namespace TextchatServer
                                 customer.PrepareSessionStartMsg();
                             }
                             sess.AddAgent(agent);
-                            sess.SendToAllOthers(msg, agent);
+                            sess.SendToAllOters(msg, agent);
                         }
                         else
                         {

@@ -92,10 +92,10 @@ namespace TextchatServer
                 RemoveAgent(agent, message);
                 return;
             }
-            SendToAllOthers(message, agent);
+            SendToAllOters(message, agent);
         }
 
-        public void SendToAllOthers(MSMsg message, Agent agent, bool CheckBarging=false)
+        public void SendToAllOters(MSMsg message, Agent agent, bool CheckBarging=false)
         {
             foreach (var ag in m_Agents.Where(x => x.Value.AgentId != agent.AgentId))
             {
@@ -117,7 +117,7 @@ namespace TextchatServer
             m_User.WriteMessage(message);
         }
 
-        public void SendToAllOthers(MSMsg message, Customer cust)
+        public void SendToAllOters(MSMsg message, Customer cust)
         {
             foreach (var ag in m_Agents.Values)
             {
@@ -182,7 +182,7 @@ namespace TextchatServer
                     return;
                 }
             }
-            SendToAllOthers(message, cust);
+            SendToAllOters(message, cust);
         }
 
         public void SetCustomer(Customer cust)
@@ -331,7 +331,7 @@ namespace TextchatServer
                             at.IsSessionEndedByAgent = true;
                         }
                     }
-                    SendToAllOthers(message, at, true);
+                    SendToAllOters(message, at, true);
                     at.Close();
                 }
             }
@@ -425,7 +425,7 @@ namespace TextchatServer
                 }
                 else if ("wq" == type.ToLower())
                 {
-                    PerformWorkQueueRouting(toq);
+                    PerfomWorQueueRouting(toq);
                 }
                 else if("ms" == type.ToLower())
                 {
@@ -540,7 +540,7 @@ namespace TextchatServer
             }
 
         }
-        void PerformWorkQueueRouting(String skill)
+        void PerfomWorQueueRouting(String skill)
         {
             try
             {

@@ -269,7 +269,7 @@ namespace TextchatServer
             }
         }
 
-        public void DeSerializeVDNSessionList(string vdnSessionlist)
+        public void DeSerializVDNSessionList(string vdnSessionlist)
         {
             try
             {
