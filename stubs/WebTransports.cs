@@ -10,6 +10,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using Newtonsoft.Json;
 using RConfigProvider;
 using WebSocketSharp;
 using WebSocketSharp.Server;
@@ -170,7 +171,7 @@ namespace TpmsInterconnect
                         {
                             if (added) m_OnNew?.Invoke(conn);
                             conn.Receive(body);
-                            if (MSMsg.FromJson(body)?.Type == MSMsg.MessageType.SessionEnd) conn.Close();
+                            try { if (MSMsg.FromJson(body)?.Type == MSMsg.MessageType.SessionEnd) conn.Close(); } catch (JsonException) { }
                         }
                     });
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Security;
@@ -40,16 +41,27 @@ namespace TextchatServer.Tests
         }
 
         [Fact]
-        public void CustomerOverKaiStartsASessionAndTheReplyGoesToTheFarEnd()
+        public void CustomerOverKaiStartsASessionAfterABodyThatIsNotAMessageAndTheReplyGoesToTheFarEnd()
         {
             var farEnd = new HttpListener();
             farEnd.Prefixes.Add("http://127.0.0.1:9104/farend/");
             farEnd.Start();
             ConfigStore.Instance.Get("listener-9004.far-end-url").value = "http://127.0.0.1:9104/farend/";
+            // The test host lives on when an exception escapes a work item, where the program's own process ends: so a
+            // body that is not a message also goes to a kai listener in a process of its own, which must live on.
+            var ownProcess = Process.Start(new ProcessStartInfo("csharp", "-r:TextchatServer.Stubs.dll -e 'Console.WriteLine(new TpmsInterconnect.HttpServer(c => {}, c => {}, 9204, \"/livechat/\", false, null).Initialize()); Console.ReadLine();'") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             try
             {
+                Assert.Equal("True", ownProcess.StandardOutput.ReadLine());
                 using (var wc = new WebClient())
                 {
+                    foreach (int port in new[] { 9004, 9204 })
+                    {
+                        wc.Headers["X-Conversation-Id"] = "c-bad";
+                        wc.UploadString("http://127.0.0.1:" + port + "/livechat/", "hello");
+                    }
+                    Thread.Sleep(500);
+                    Assert.False(ownProcess.HasExited);
                     wc.Headers["X-Conversation-Id"] = "conv-1";
                     wc.UploadString("http://127.0.0.1:9004/livechat/", SessionStart());
                 }
@@ -69,6 +81,7 @@ namespace TextchatServer.Tests
             }
             finally
             {
+                if (!ownProcess.HasExited) ownProcess.Kill();
                 farEnd.Close();
             }
         }
