@@ -330,8 +330,9 @@ namespace TextchatServer
         private string SelectMonitor()
         {
             // Pick a new monitor instance either at random, or based on session info, for now we'll random route
-            if (monitors.Count == 0) return null;
-            return monitors.ElementAt(rand.Next(0, monitors.Count)).Key;
+            ICollection<string> ids = monitors.Keys;
+            if (ids.Count == 0) return null;
+            lock (rand) return ids.ElementAt(rand.Next(0, ids.Count));
         }
 
         // Generic key
@@ -591,7 +592,7 @@ namespace TextchatServer
 
         public void logi(String msg)
         {
-            log.Debug("{" + m_LoggingId + "} " + msg);
+            log.Info("{" + m_LoggingId + "} " + msg);
         }
         public void logd(String msg)
         {

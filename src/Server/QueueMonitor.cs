@@ -280,8 +280,8 @@ namespace TextchatServer
                     }
 
                     m_TCPClientList.TryAdd(tcpClient, item);
-                    log.Info("QueueMonitor : Initialize() Ends");
                 }
+                log.Info("QueueMonitor : Initialize() Ends");
             }
             catch (Exception ex)
             {

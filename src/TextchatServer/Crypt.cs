@@ -28,15 +28,17 @@ namespace TextchatServer
             try
             {
                 var keyFile = ConfigurationManager.AppSettings["decrypt.keyfile"].ToString();
-                FileStream FS = new FileStream(keyFile, FileMode.Open, FileAccess.Read);
-                m_Key = new byte[FS.Length];
-                int count = FS.Read(m_Key, 0, (int)FS.Length);
-                if (count != (int)FS.Length)
+                using (FileStream FS = new FileStream(keyFile, FileMode.Open, FileAccess.Read))
                 {
-                    log.Error("The complete key could not be read");
-                    return false;
+                    m_Key = new byte[FS.Length];
+                    int count = FS.Read(m_Key, 0, (int)FS.Length);
+                    if (count != (int)FS.Length)
+                    {
+                        log.Error("The complete key could not be read");
+                        return false;
+                    }
+                    RSA.ImportCspBlob(m_Key);
                 }
-                RSA.ImportCspBlob(m_Key);
             }
             catch (Exception ex)
             {
@@ -49,7 +51,7 @@ namespace TextchatServer
         {
             try
             {
-                ASCIIEncoding ByteConvertor = new ASCIIEncoding();
+                UTF8Encoding ByteConvertor = new UTF8Encoding();
                 Byte[] PlainText = ByteConvertor.GetBytes(valToEncrypt);
                 Byte[] EncryptedText = RSA.Encrypt(PlainText, false);
                 return Convert.ToBase64String(EncryptedText);
@@ -64,7 +66,7 @@ namespace TextchatServer
         {
             try
             {
-                ASCIIEncoding ByteConvertor = new ASCIIEncoding();
+                UTF8Encoding ByteConvertor = new UTF8Encoding();
                 Byte[] EncryptedText = Convert.FromBase64String(valToDecrypt);
                 Byte[] PlainText = RSA.Decrypt(EncryptedText, false);
                 return ByteConvertor.GetString(PlainText);

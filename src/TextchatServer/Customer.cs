@@ -227,14 +227,17 @@ namespace TextchatServer
             catch (Exception) { }
             conn = newConnection;
 
-            if (msgBuffer.Count > 0)
+            lock (msgBuffer)
             {
-                logi("Sending out buffered messages " + msgBuffer.Count.ToString());
-                foreach (MSMsg m in msgBuffer)
+                if (msgBuffer.Count > 0)
                 {
-                    WriteMessage(m);
+                    logi("Sending out buffered messages " + msgBuffer.Count.ToString());
+                    foreach (MSMsg m in msgBuffer)
+                    {
+                        WriteMessage(m);
+                    }
+                    msgBuffer.Clear();
                 }
-                msgBuffer.Clear();
             }
             conn.OnNewMessage += new MSConnection.OnNewMessageDelegate(UserOnNewMessage);
             return true;
@@ -477,7 +480,7 @@ namespace TextchatServer
                 {
                     logd("Noted, agent connect");
                 }
-                else if (res != RouteEndStatus.Unexpected)
+                else if (res != RouteEndStatus.CustomerDisconnected)
                 {
                     logi("Route terminated");
                     Close();
@@ -826,14 +829,17 @@ namespace TextchatServer
         public override void WriteMessage(MSMsg msg)
         {
             logd("Sending message \ntype = " + msg.Type.ToString() + " \ncontent = " + msg.StringContent + " \nsid = " + msg.SessionId);
-            if (timer == null)
+            lock (msgBuffer)
             {
-                base.WriteMessage(msg);
-            }
-            else
-            {
-                logd("Session is in timing out, message buffered");
-                msgBuffer.Add(msg);
+                if (timer == null)
+                {
+                    base.WriteMessage(msg);
+                }
+                else
+                {
+                    logd("Session is in timing out, message buffered");
+                    msgBuffer.Add(msg);
+                }
             }
         }
 

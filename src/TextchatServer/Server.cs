@@ -366,6 +366,7 @@ namespace TextchatServer
                         StringContent = "MaxSessionCountExceeded"
                     };
                     conn.WriteMessage(msg);
+                    conn.Close();
                 }
                 else
                 {
@@ -415,14 +416,13 @@ namespace TextchatServer
                 int custId = (int)message.SessionId;
                 string encryptedCustomerId = message.StringContent;
 
-                if (!users.ContainsKey(custId))
+                if (!users.TryGetValue(custId, out Customer cust))
                 {
                     logw("Customer not found, closing new connection", conn.LoggingId);
                     SendSessionEndAndClose(conn,"Session not found(1)");
                     return;
                 }
 
-                Customer cust = users[custId];
                 string customerId = cust.ParseParam(encryptedCustomerId);
 
                 if (cust.SessionInfo.GetCustomerId() != customerId)
@@ -680,7 +680,11 @@ namespace TextchatServer
                                 customer.ChatHistoryMsg.Type = MSMsg.MessageType.ChatHistory;
                             }
 
-                            CreateRelay(customer.SessionId, agent, customer, sessionId);
+                            if (!CreateRelay(customer.SessionId, agent, customer, sessionId))
+                            {
+                                agent.Close();
+                                return;
+                            }
                             logi("Bridge created", agent.LoggingId);
                             customer.WriteMessage(msg);
                             
@@ -804,8 +808,8 @@ namespace TextchatServer
 
         public Customer GetCustomer(int sessionID)
         {
-            if (users.ContainsKey(sessionID))
-                return users[sessionID];
+            if (users.TryGetValue(sessionID, out Customer customer))
+                return customer;
             return null;
         }
 

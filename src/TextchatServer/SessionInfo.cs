@@ -69,6 +69,11 @@ namespace TextchatServer
         public static bool SetSocialMediaInfoHandlerClass(string name, string dll)
         {
             m_SocialMediaClass = Type.GetType(name + ", " + dll);
+            if (m_SocialMediaClass == null)
+            {
+                _log.Error("Type is null");
+                throw new Exception(name + ", " + dll + " is not valid");
+            }
             CreateObjectByClassName(m_SocialMediaClass, new SessionInfo(null));
             return true;
         }
@@ -197,7 +202,7 @@ namespace TextchatServer
             token = m_Job["vachatid"];
             if(token != null)
             {
-                logd("VaSessionId = " + VaSessionId);
+                logd("VaSessionId = " + token.ToString());
                 VaSessionId = token.ToString();
             }
             token = m_Job["chatmode"];

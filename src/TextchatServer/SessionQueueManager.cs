@@ -80,12 +80,15 @@ namespace TextchatServer
                 lock (_lockQueue)
                 {
                     sessionQueue.TryAdd(SessionId, new Tuple<string, char>(vdn, sessType));
-                    if(!VDNSessionQueue.ContainsKey(vdn))
+                    if (bUseVDNQueue.value == "true")
                     {
-                        VDNSessionQueue[vdn] = new List<int>();
+                        if(!VDNSessionQueue.ContainsKey(vdn))
+                        {
+                            VDNSessionQueue[vdn] = new List<int>();
+                        }
+                        VDNSessionQueue[vdn].Add(SessionId);
+                        queCount = VDNSessionQueue[vdn].Count;
                     }
-                    VDNSessionQueue[vdn].Add(SessionId);
-                    queCount = VDNSessionQueue[vdn].Count;
                     if (sessType == 'R')
                        _syncQueueMonitor.SendQueueSyncMsg(vdn, SessionId.ToString(), queCount.ToString(), "add"); 
 
@@ -119,14 +122,13 @@ namespace TextchatServer
                             log.Error("Failed to remove session ID: " + sessionID.ToString() + " from session Queue");
                     }
                     log.Info("Removed item: SessionID: " + sessionID.ToString() + " VDN Details: " + data.Item1 + " Type: " + ((data.Item2 == 'R') ? "Real" : "Phantom"));
-                    if ((bUseVDNQueue.value == "true") && (data.Item1 != "-1"))
+                    if ((bUseVDNQueue.value == "true") && (data.Item1 != "-1") && VDNSessionQueue.TryGetValue(data.Item1, out List<int> SessionList))
                     {
                         log.Debug("VDN found: " + data.Item1.ToString());
 
-                        List<int> SessionList = VDNSessionQueue[data.Item1];
                         log.Debug("VDNSession List count: " + SessionList.Count.ToString() + " for vdn: " + data.Item1.ToString() + " before remove");
                         position = GetEffectedSessionList(SessionList, sessionID, out effectedSessionList);
-                        log.Debug("Returned Effected VDNSessionList count: " + effectedSessionList.Count.ToString() + " for pos: " + position.ToString() + " vdn: " + data.Item1.ToString());
+                        log.Debug("Returned Effected VDNSessionList count: " + effectedSessionList?.Count.ToString() + " for pos: " + position.ToString() + " vdn: " + data.Item1.ToString());
 
                         log.Debug("After removal, VDNSessionList size is: " + SessionList.Count.ToString() + " for VDN: " + data.Item1.ToString());
                     }

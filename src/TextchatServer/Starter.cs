@@ -52,16 +52,30 @@ namespace TextchatServer
                         {
                             Console.WriteLine("Type the string to decrypt :");
                             string decin = Console.ReadLine();
-                            decin = Crypt.Instance.Decrypt(decin);
-                            Console.WriteLine(decin);
+                            try
+                            {
+                                decin = Crypt.Instance.Decrypt(decin);
+                                Console.WriteLine(decin);
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                         }
                         else if(com == "filedec")
                         {
                             Console.WriteLine("Type the file path to decrypt :");
                             string filepath = Console.ReadLine();
-                            string cont = File.ReadAllText(filepath);
-                            string deccont = Crypt.Instance.Decrypt(cont);
-                            Console.WriteLine(deccont);
+                            try
+                            {
+                                string cont = File.ReadAllText(filepath);
+                                string deccont = Crypt.Instance.Decrypt(cont);
+                                Console.WriteLine(deccont);
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex.Message);
+                            }
                         }
                         else if (com == "end")
                         {

@@ -43,6 +43,8 @@ namespace TextchatServer.Tests
             File.WriteAllText("enc.txt", enc);
             Assert.Equal("S1234567A", Crypt.Instance.Decrypt(File.ReadAllText("enc.txt")));
             Assert.ThrowsAny<System.Exception>(() => Crypt.Instance.Decrypt("not-base64"));
+            Assert.Equal("Zoë", Crypt.Instance.Decrypt(Crypt.Instance.Encrypt("Zoë")));
+            Assert.True(m_Fixture.KeyFileFreed);
         }
 
         [Fact]
@@ -81,6 +83,7 @@ namespace TextchatServer.Tests
                     if (reply.Type == MSMsg.MessageType.SessionEnd)
                     {
                         Assert.Equal("MaxSessionCountExceeded", reply.StringContent);
+                        Assert.True(peer.Closed());
                         break;
                     }
                     Assert.True(customers.Count <= ServerFixture.MaxSessions, "no refusal past the licensed count");

@@ -107,7 +107,8 @@ namespace TextchatServer.Tests
                 using (var customer = Queued("billing", out sid, out queued))
                 {
                     Assert.True(ServerFixture.LogShows("{" + sid + "} Failed to make SIP call via Media Server. Media Server disabled"));
-                    customer.End();
+                    Assert.Equal("closed", customer.Expect(MSMsg.MessageType.SessionEnd).StringContent);
+                    Assert.True(customer.Closed());
                 }
                 Assert.Equal("OK", ServerFixture.Rconfig("set enable.avmonitor true"));
                 try
@@ -216,6 +217,15 @@ namespace TextchatServer.Tests
                     front.End();
                 }
                 behind.End();
+
+                int outside = 0;
+                Peer unlisted = null;
+                ServerFixture.WithConfig("EnableVDNQueue", "false", () => unlisted = Queued("billing", out outside, out queued));
+                Assert.StartsWith("6002,-1,", queued);
+                var listed = Queued("billing", out second, out queued);
+                unlisted.End();
+                PeerGets("\"sessionId\":\"" + outside + "\",\"position\":\"-1\",\"action\":\"remove\"");
+                listed.End();
             }));
         }
 

@@ -21,6 +21,7 @@ namespace TextchatServer.Tests
         public readonly BlockingCollection<MSMsg> PeerQueueSyncs = new BlockingCollection<MSMsg>();
         public readonly Server Server;
         public readonly bool StarterAccepted;
+        public readonly bool KeyFileFreed;
         private readonly Process m_ExtServices;
 
         public ServerFixture()
@@ -33,6 +34,7 @@ namespace TextchatServer.Tests
             Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My testcert.pfx") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
             StartQueueSyncPeer();
             StarterAccepted = Starter.Start();
+            try { File.Open("textchat.key", FileMode.Open, FileAccess.ReadWrite).Dispose(); KeyFileFreed = true; } catch (IOException) { }
             ConfigStore.Instance.GetOrSet("agent.timeout", "300", "uint").value = "300";
             Server = new OfflineServer(OfflineMessages);
             Assert.True(Server.Start(MaxSessions));
