@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using TpmsInterconnect;
 using Xunit;
@@ -17,7 +19,10 @@ namespace TextchatServer.Tests
             File.Delete("service.lock");
             Process.Start("mono-service", "-l:service.lock -d:" + Directory.GetCurrentDirectory() + " TextchatServer.exe").WaitForExit();
             Assert.True(ServerFixture.LogShows("Valid License is not found ! Stopping Service", refusals));
-            Process.Start("kill", File.ReadAllText("service.lock").Trim()).WaitForExit();
+            string pid = File.ReadAllText("service.lock").Trim();
+            // mono-service catches SIGTERM only once OnStart has returned; before that the signal kills it and leaves the lock
+            for (int i = 0; i < 50 && (Convert.ToUInt64(File.ReadAllLines("/proc/" + pid + "/status").First(l => l.StartsWith("SigCgt:")).Substring(7).Trim(), 16) & 0x4000) == 0; i++) Thread.Sleep(100);
+            Process.Start("kill", pid).WaitForExit();
             for (int i = 0; i < 50 && File.Exists("service.lock"); i++) System.Threading.Thread.Sleep(100);
             Assert.False(File.Exists("service.lock"), "the service did not stop");
         }
